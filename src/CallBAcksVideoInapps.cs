@@ -149,7 +149,7 @@ public class CallBAcksVideoInapps : MonoBehaviour
 
         
         GirlGameConfigs.jarToast("Coins added... " + addedcoins);
-        PlayerPrefs.SetInt(MyGamePrefs.TotalCoins, PlayerPrefs.GetInt(MyGamePrefs.TotalCoins) + 500);
+        PlayerPrefs.SetInt(MyGamePrefs.TotalCoins, PlayerPrefs.GetInt(MyGamePrefs.TotalCoins) + addedcoins);
 
 
 
