@@ -27,7 +27,7 @@ public static class Program
             }
             else if (words[0] == "reward")
             {
-                GirlGameConfigs.currentRewardDetrails = Enum.Parse<GTARewardType>(argument);
+                GirlGameConfigs.currentRewardDetails = Enum.Parse<GTARewardType>(argument);
             }
             else
             {

@@ -24,32 +24,32 @@ public class CallBAcksVideoInapps : MonoBehaviour
         }
 
 
-        if (GirlGameConfigs.currentRewardDetrails == GTARewardType.None)
+        if (GirlGameConfigs.currentRewardDetails == GTARewardType.None)
         {
             AddCoinsCallBack(GirlGameConfigs.mee.videoRewardCoinsToAdd);
             
         }
-        else if (GirlGameConfigs.currentRewardDetrails == GTARewardType.videoRewardCoinsDouble)
+        else if (GirlGameConfigs.currentRewardDetails == GTARewardType.videoRewardCoinsDouble)
         {
             AddCoinsCallBack(GirlGameConfigs.mee.videoRewardCoinsToAdd*2);
         }
-        else if((GirlGameConfigs.currentRewardDetrails == GTARewardType.unlockWeapon)||
-                (GirlGameConfigs.currentRewardDetrails == GTARewardType.unlockmissions)||
-                (GirlGameConfigs.currentRewardDetrails == GTARewardType.fullhealthresume)||
-                (GirlGameConfigs.currentRewardDetrails == GTARewardType.doublescore)||
-                (GirlGameConfigs.currentRewardDetrails == GTARewardType.x2coins))
+        else if((GirlGameConfigs.currentRewardDetails == GTARewardType.unlockWeapon)||
+                (GirlGameConfigs.currentRewardDetails == GTARewardType.unlockmissions)||
+                (GirlGameConfigs.currentRewardDetails == GTARewardType.fullhealthresume)||
+                (GirlGameConfigs.currentRewardDetails == GTARewardType.doublescore)||
+                (GirlGameConfigs.currentRewardDetails == GTARewardType.x2coins))
         {
 
         }
-        else if(GirlGameConfigs.currentRewardDetrails == GTARewardType.savechar)
+        else if(GirlGameConfigs.currentRewardDetails == GTARewardType.savechar)
         {
             Tween_LF.myScript.AfterSaveChar();
         }
-        else if(GirlGameConfigs.currentRewardDetrails == GTARewardType.addarrows)
+        else if(GirlGameConfigs.currentRewardDetails == GTARewardType.addarrows)
         {
             Tween_LF.myScript.AfterAddingArrows();
         }
-        else if(GirlGameConfigs.currentRewardDetrails == GTARewardType.addtime)
+        else if(GirlGameConfigs.currentRewardDetails == GTARewardType.addtime)
         {
             Tween_LF.myScript.AfterAddingTime();
         }

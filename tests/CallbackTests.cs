@@ -26,7 +26,7 @@ public class CallbackTests
     [InlineData(GTARewardType.x2coins, "true", 0)]
     public void VideoPaysItsRewardOnlyWhenWatchedFully(GTARewardType reward, string watchedFully, int coins)
     {
-        GirlGameConfigs.currentRewardDetrails = reward;
+        GirlGameConfigs.currentRewardDetails = reward;
         int before = Coins;
         Send("VideoWatchedCallBacks", watchedFully);
         Assert.Equal(before + coins, Coins);
@@ -39,7 +39,7 @@ public class CallbackTests
         panel.gameObject.SetActive(true);
         foreach (GTARewardType reward in new[] { GTARewardType.addarrows, GTARewardType.addtime, GTARewardType.savechar })
         {
-            GirlGameConfigs.currentRewardDetrails = reward;
+            GirlGameConfigs.currentRewardDetails = reward;
             Send("VideoWatchedCallBacks", "true");
         }
         Assert.Equal((false, 5, 30), (panel.gameObject.activeSelf, panel.arrows, panel.seconds));
