@@ -156,9 +156,9 @@ public class CallBAcksVideoInapps : MonoBehaviour
     }
 
 
-    public void onPromoCodeCallBack(string dataa)
+    public void onPromoCodeCallBack(string data)
     {
-        if (dataa == "yes")
+        if (data == "yes")
         {
             if (string.IsNullOrEmpty(PlayerPrefs.GetString("IsPromocodeUsed", string.Empty)))
             {
@@ -180,7 +180,7 @@ public class CallBAcksVideoInapps : MonoBehaviour
             GirlGameConfigs.jarToast("Promo Code Invalid..!");
         }
 
-        if (dataa == "YOUR_UNLOCK_CODE")
+        if (data == "YOUR_UNLOCK_CODE")
         {
             PlayerPrefs.SetInt("UnlockedL", 550);
             GirlGameConfigs.jarToast("All Level Unlocked...Go to menu and come back..");
