@@ -182,7 +182,7 @@ public class CallBAcksVideoInapps : MonoBehaviour
 
         if (data == "YOUR_UNLOCK_CODE")
         {
-            PlayerPrefs.SetInt("UnlockedL", 550);
+            PlayerPrefs.SetInt(MyGamePrefs.Unlckd_Levels, 550);
             GirlGameConfigs.jarToast("All Level Unlocked...Go to menu and come back..");
         }
     }
